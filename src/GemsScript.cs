@@ -13,7 +13,7 @@ public class GemsScript : MonoBehaviour {
     void OnCollisionEnter (Collision col) {
         if (col.gameObject.tag == "Ground") {
             FalledAudio.audio.Play();
-            Invoke ("DestroyObject", UnityEngine.Random.Range(1.2f, 5f));
+            Invoke ("CustomDestroy", UnityEngine.Random.Range(1.2f, 5f));
         }
         
         if (col.gameObject.tag == "Player" && !collected) {

@@ -2,7 +2,7 @@
 using static System.Reflection.BindingFlags;
 namespace UnityEngine;
 public enum SendMessageOptions { DontRequireReceiver }
-public struct Vector3 { public float x, y, z; }
+public struct Vector3 { }
 public struct Quaternion { public static Quaternion identity; }
 public class Transform { public Vector3 position; }
 public class AudioClip { }
@@ -29,6 +29,6 @@ public class GameObject {
     public void SendMessage (string name, object value = null, SendMessageOptions options = 0) => GetType().GetMethod(name, Instance | Public | NonPublic)?.Invoke(this, value == null ? null : [value]);
     public void Invoke (string name, float seconds) => calls.Enqueue(() => SendMessage(name), time + seconds);
     public static void Destroy (GameObject obj) => scene.Remove(obj);
-    public static GameObject Instantiate (GameObject original, Vector3 position, Quaternion rotation) => new() { tag = original.tag, transform = new() { position = position } };
+    public static GameObject Instantiate (GameObject original, Vector3 position, Quaternion rotation) => new() { transform = new() { position = position } };
     public static void Run (float seconds) { time += seconds; while (calls.TryPeek(out _, out var due) && due <= time) calls.Dequeue()(); }
 }
