@@ -1,4 +1,4 @@
-// Plays the engine's part: a gem falls, a player takes it twice.
+// The engine's part: 99 times a gem falls, a player takes it twice.
 using UnityEngine;
 
 var player = new Player { tag = "Player" };
